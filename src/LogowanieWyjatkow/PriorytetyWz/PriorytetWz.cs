@@ -1,0 +1,10 @@
+namespace SelroTro.PriroDor.PriorytetyWz
+{
+    public class DcPriorytetWz
+    {
+        public int PriorytetId;
+        public string Nazwa;
+        public string Opis;
+        public int Kolejnosc;
+    }
+}

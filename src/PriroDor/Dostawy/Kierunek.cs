@@ -1,0 +1,8 @@
+namespace SelroTro.PriroDor
+{
+  enum Kierunek
+  {
+    IN = 0,
+    OUT
+  }
+}

@@ -1,0 +1,9 @@
+namespace SelroTro.PriroDor.Uprawnienia
+{
+    public class DcUprawnienie
+    {
+        public int NrUprawnienia;
+        public int FiliaId;
+        public string Rodzaj;
+    }
+}
