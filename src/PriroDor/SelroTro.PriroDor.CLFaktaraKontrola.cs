@@ -62,7 +62,7 @@ namespace SelroTro.PriroDor
             String[] dataWystawienia = tab[2].Split('-');
             String wystawienia = dataWystawienia[2] + "-" + dataWystawienia[1] + "-" + dataWystawienia[0];
 
-            String[] dataTermin = tab[2].Split('-');
+            String[] dataTermin = tab[3].Split('-');
             String termin = dataTermin[2] + "-" + dataTermin[1] + "-" + dataTermin[0];
 
             DataWystawienia = DateTime.Parse(wystawienia);

@@ -201,7 +201,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
 
             string line;
             bool czyZawirerautSep = false;
-            foreach (CLOferta r in data)
+            foreach (CLBazaCennikOferta r in data)
             {
                 czyZawirerautSep = false;
                 line = string.Empty;
