@@ -44,6 +44,10 @@ namespace SelroTro.PriroDor.Tests
             var zlyWiersz = CLFactory.DajCennikOferta(cennik, kom);
             Assert.False(zlyWiersz.UstawValuesCLOferta(slow, Pola(zlaCena), 3, zlyWiersz));
             Assert.Contains("Pole: \"Cena netto\"", zlyWiersz.Blad);
+
+            var wierszZlaLiczbaPol = CLFactory.DajCennikOferta(cennik, kom);
+            Assert.False(wierszZlaLiczbaPol.UstawValuesCLOferta(slow, Pola(dobraLinia + ";Nadmiar"), 4, wierszZlaLiczbaPol));
+            Assert.Equal(kom.zwrocKomunikat(0) + 4, wierszZlaLiczbaPol.Blad);
         }
 
         [Fact]

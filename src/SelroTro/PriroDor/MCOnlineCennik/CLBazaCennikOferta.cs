@@ -61,7 +61,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
             int iloscPrzekazaneychNaglowek = listaPol.Count;
             if (iloscPrzekazaneychNaglowek != slow.Count()) // ilość kolumn w cenniku jest taka sama jak w formacie cennika
             {
-                Blad = kom.zwrocKomunikat(1) + nrLinii; // Niewłaściwa liczba pól (średników). Numer linii . 
+                Blad = kom.zwrocKomunikat(0) + nrLinii; // Niewłaściwa liczba pól (średników). Numer linii . 
                 return false;
             }
             else
