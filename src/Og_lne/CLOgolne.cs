@@ -11,7 +11,7 @@ namespace SelroTro.Ogolne
         /// <summary>
         /// Identyfikatory wydruku zbiorczego (Nazwa - PcId), wczytuje je program wywołujący z PcId.ZwrocIdentyfikatory
         /// </summary>
-        public static StringDictionary IdentyfikatorWydrZb { get; set; } = new StringDictionary();
+        public static StringDictionary IdentyfikatorWydrZb { get; } = new StringDictionary();
 
         /// <summary>
         /// Nazwa komputera
