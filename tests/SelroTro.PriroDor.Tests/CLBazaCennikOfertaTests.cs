@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using SelroTro.PriroDor.MCOnlineCennik;
@@ -34,6 +35,7 @@ namespace SelroTro.PriroDor.Tests
             var zlaLiczbaPol = CLFactory.DajCennikOferta(cennik, kom);
             Assert.False(zlaLiczbaPol.UstawValuesCLOfertaNaglowek(slow, Pola(format + ";Nadmiar"), 1));
             Assert.Equal(kom.zwrocKomunikat(0) + 1, zlaLiczbaPol.Blad);
+            Assert.StartsWith("Chybný počet polí", zlaLiczbaPol.Blad); // domyślny język: czeski
 
             var wiersz = CLFactory.DajCennikOferta(cennik, kom);
             Assert.True(wiersz.UstawValuesCLOferta(slow, Pola(dobraLinia), 2, wiersz), wiersz.Blad);
@@ -67,21 +69,31 @@ namespace SelroTro.PriroDor.Tests
         public void Wiersze_DoTabeliIZPowrotemDoLinii(bool cennik)
         {
             var naglowek = string.Join("|", CLBazaCennikOferta.ZwrocSchematUstawienia(cennik).Keys);
-            var wartosci = cennik ? "ABC|123-45|100|23|PLN|5|N|XYZ 1" : "ABC|123-45|4|100|PLN";
+            var wartosci = cennik ? "ABC|123-45|100.50|23|PLN|5|N|XYZ 1" : "ABC|123-45|4|100.50|PLN";
 
             var tabela = CLBazaCennikOferta.ZwocTabeleCennik(new[] { wartosci }, cennik, naglowek);
             Assert.Equal("123-45", tabela.Rows[0]["Indeks"]);
-            Assert.Equal("100", tabela.Rows[0]["CenaNetto"]);
+            Assert.Equal("100.50", tabela.Rows[0]["CenaNetto"]);
 
             var dobry = cennik
-                ? (CLBazaCennikOferta)new CLCennik("ABC", "123-45", 100m, 23m, "PLN", 5m, "N", "XYZ 1", kom)
-                : new CLOferta(kom) { Prefiks = "ABC", Indeks = "123-45", Ilosc = 4, CenaNetto = 100m, Waluta = "PLN" };
+                ? (CLBazaCennikOferta)new CLCennik("ABC", "123-45", 100.50m, 23m, "PLN", 5m, "N", "XYZ 1", kom)
+                : new CLOferta(kom) { Prefiks = "ABC", Indeks = "123-45", Ilosc = 4, CenaNetto = 100.50m, Waluta = "PLN" };
             var zSeparatorem = cennik
-                ? (CLBazaCennikOferta)new CLCennik("ABC", "12|3", 100m, 23m, "PLN", 5m, "N", "XYZ 1", kom)
-                : new CLOferta(kom) { Prefiks = "ABC", Indeks = "12|3", Ilosc = 4, CenaNetto = 100m, Waluta = "PLN" };
+                ? (CLBazaCennikOferta)new CLCennik("ABC", "12|3", 100.50m, 23m, "PLN", 5m, "N", "XYZ 1", kom)
+                : new CLOferta(kom) { Prefiks = "ABC", Indeks = "12|3", Ilosc = 4, CenaNetto = 100.50m, Waluta = "PLN" };
 
             string[] bledne;
-            var linie = CLBazaCennikOferta.ToArrayCennikOferta(new List<CLBazaCennikOferta> { dobry, zSeparatorem }, cennik, out bledne);
+            string[] linie;
+            var kultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL"); // przecinek dziesiętny; linie zawsze z kropką
+            try
+            {
+                linie = CLBazaCennikOferta.ToArrayCennikOferta(new List<CLBazaCennikOferta> { dobry, zSeparatorem }, cennik, out bledne);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = kultura;
+            }
 
             Assert.Equal(new[] { wartosci }, linie);
             Assert.Equal(new[] { wartosci.Replace("123-45", "12|3") }, bledne);

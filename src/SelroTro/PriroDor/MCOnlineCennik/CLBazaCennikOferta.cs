@@ -211,7 +211,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
                     {
                         if (properties[i].Name.Contains(prop.Value.Name))
                         {
-                            string linia = (properties[i].GetValue(r)).ToString();
+                            string linia = Convert.ToString(properties[i].GetValue(r), numberFormat);
                             if (linia.Contains(CharCsv.SeparatorUnikatowy))
                             {
                                 czyZawirerautSep = true;

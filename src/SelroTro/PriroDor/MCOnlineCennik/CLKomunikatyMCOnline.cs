@@ -69,7 +69,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
 
             for (int i = 0; i < 20; i++)
             {
-                czeski[i] = polski[i];
+                czeski[i] = czeski[i] ?? polski[i];
                 english[i] = polski[i];
                 niemiecki[i] = polski[i];
             }
