@@ -11,7 +11,7 @@ namespace SelroTro.PriroDor.Tests
         private static void Dodaj(WierzytelnosciAgregacja agregacja, int kontrId, string skrot, string fiks, decimal wartoscPln, string rodzaj)
         {
             agregacja.DodajWierzytelnosc(kontrId, DateTime.Today, DateTime.Today, "FA/1", wartoscPln, wartoscPln, 0m,
-                0m, "", "", "PLN", "", "", skrot, fiks, "", "", "", "", DateTime.Today, "",
+                0m, "", "", "PLN", "", "FD/" + kontrId, skrot, fiks, "FAKTOR " + fiks, "", "", "", DateTime.Today, "",
                 0m, "N", "NIP-" + kontrId, "", rodzaj, 1, 1, 1, 1m, 0m, 0m);
         }
 
@@ -28,6 +28,7 @@ namespace SelroTro.PriroDor.Tests
             DataRow wiersz = dt.Rows[0];
             Assert.Equal(70m, wiersz["wartosc_pln"]);
             Assert.Equal(10m, wiersz["kontr_id"]);
+            Assert.Equal("FAKTOR F1", wiersz["faktor"]);
         }
 
         [Fact]

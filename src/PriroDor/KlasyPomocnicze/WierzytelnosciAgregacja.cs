@@ -53,7 +53,7 @@ namespace SelroTro.PriroDor
             else
             {
                 wierz = new Wierzytelnosc() { DataSplatyWyn = DateTime.MinValue, DataWystawienia = DateTime.MinValue, DokspIdWyn = 0, FiksWyn = fiks,
-                    ImportWyn = import, KontrId = kontrId, SkrotKontrWyn = skrotKontr, NipWyn = nip, SymbolWyn = symbol };
+                    ImportWyn = import, KontrId = kontrId, SkrotKontrWyn = skrotKontr, NipWyn = nip, SymbolWyn = symbol, NazwaFaktorWyn = nazwaFaktor };
                 this[klucz] = wierz;
             }
 
@@ -114,7 +114,7 @@ namespace SelroTro.PriroDor
                 rw[12] = wierzSumararyczne.NrFaktDostawcyWyn;
                 rw[13] = wierzSumararyczne.SkrotKontrWyn;
                 rw[14] = wierzSumararyczne.FiksWyn;
-                rw[15] = wierzSumararyczne.NrFaktDostawcyWyn;
+                rw[15] = wierzSumararyczne.NazwaFaktorWyn;
                 rw[16] = wierzSumararyczne.ObslugaWyn;
                 rw[17] = wierzSumararyczne.SposobPlatnosciWyn;
                 rw[18] = wierzSumararyczne.TrasaKodWyn;
