@@ -92,6 +92,9 @@ namespace SelroTro.PriroDor.Tests
             Assert.False(blokada.IncludeWZ);
             Assert.True(blokada.NipLock);
             Assert.Equal('T', blokada.NipLockChar);
+
+            var kopia = new ContractorLockInfo(new ContractorLockInfo(20, "1111111111") { PriorityId = 3 });
+            Assert.Equal("3", kopia.ToDataRow()["priorytet_id"]);
         }
     }
 }

@@ -58,6 +58,7 @@ namespace SelroTro.PriroDor.Models.Contractor
             MaxWZExpireDays = other.MaxWZExpireDays;
             MaxDebtAmount = other.MaxDebtAmount;
             NipLock = other.NipLock;
+            PriorityId = other.PriorityId;
         }
 
         public DataRow ToDataRow()
