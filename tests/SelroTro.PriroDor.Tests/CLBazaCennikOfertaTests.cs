@@ -102,7 +102,7 @@ namespace SelroTro.PriroDor.Tests
         [Fact]
         public void FormatUzytkownika_ZPlikuDajeWlaczonePolaWJegoKolejnosci()
         {
-            string plik = Path.Combine(AppContext.BaseDirectory, "SelroTro", "PriroDor", "MCOnlineCennik", "FormatOferta.xml");
+            string plik = Path.Combine(AppContext.BaseDirectory, "PriroDor", "MCOnlineCennik", "FormatOferta.xml");
 
             var slow = CLBazaCennikOferta.ZwrocSchematUstawienia(false, plik);
 

@@ -14,7 +14,7 @@ namespace SelroTro.PriroDor.Tests
 
         private static Sprzedawca SprzedawcaZPliku()
         {
-            return Sprzedawca.ZwrocSprzedawceDo(Path.Combine(AppContext.BaseDirectory, "source", "Fakturowanie", "Wystawianie_faktur", "Logistyka", "MotoFaktura", "Sprzedawca.xml"));
+            return Sprzedawca.ZwrocSprzedawceDo(Path.Combine(AppContext.BaseDirectory, "PriroDor", "MotoFaktura", "Sprzedawca.xml"));
         }
 
         private static Nabywca Nabywca()
