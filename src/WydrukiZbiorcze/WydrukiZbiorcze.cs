@@ -1,15 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using SelroTro.PriroDor;
-using t = System.Text;
-using c = System.Collections;
-using d = System.Data;
-using m = System.Math;
-using System.Net.Mail;
 using System.Xml.Serialization;
-using System.Xml;
 
 using SelroTro.Ogolne;
 
@@ -348,7 +340,7 @@ namespace SelroTro.WydrukiZbiorcze
                                           kontrSpec, //lista kontrahentow specjalnych
                                           kontrId,//kontr_Id
                                           false, //drukuj na dodruk
-                                          'K', //stan do drukowania dodruku
+                                          (char)Stan.KOPIA, //stan do drukowania dodruku
                                           rodzaj_zb,
                                           out _czyEkofaktura, //czyEkoFaktura
                                           out _stanPo, //stanPo
@@ -497,7 +489,7 @@ namespace SelroTro.WydrukiZbiorcze
                 return null;
             }
 
-            CLWydrukiPrzed lista_wydrukPrzed = new CLWydrukiPrzed()
+            CLWydrukiPrzed kopia = new CLWydrukiPrzed()
             {
                 PcIdOryginalLok = wydrukPrzed.PcIdOryginalLok,
                 DokId = wydrukPrzed.DokId,
@@ -524,7 +516,7 @@ namespace SelroTro.WydrukiZbiorcze
                 Priorytet = wydrukPrzed.Priorytet,
                 DrukujKopiaZOryginalem = false
             };
-            return lista_wydrukPrzed;
+            return kopia;
         }
 
         /// <summary>
@@ -539,7 +531,7 @@ namespace SelroTro.WydrukiZbiorcze
                 return null;
             }
 
-            CLWydrukiPrzed lista_wydrukPrzed = new CLWydrukiPrzed()
+            CLWydrukiPrzed kopia = new CLWydrukiPrzed()
             {
                 PcIdOryginalLok = wydrukPrzed.PcIdOryginalLok,
                 DokId = wydrukPrzed.DokId,
@@ -566,7 +558,7 @@ namespace SelroTro.WydrukiZbiorcze
                 Priorytet = wydrukPrzed.Priorytet,
                 DrukujKopiaZOryginalem = false
             };
-            return lista_wydrukPrzed;
+            return kopia;
         }
 
         /// <summary>
@@ -581,7 +573,7 @@ namespace SelroTro.WydrukiZbiorcze
                 return null;
             }
 
-            CLWydrukiPrzed lista_wydrukPrzed = new CLWydrukiPrzed()
+            CLWydrukiPrzed kopia = new CLWydrukiPrzed()
             {
                 PcIdOryginalLok = wydrukPrzed.PcIdOryginalLok,
                 DokId = wydrukPrzed.DokId,
@@ -608,7 +600,7 @@ namespace SelroTro.WydrukiZbiorcze
                 Priorytet = wydrukPrzed.Priorytet,
                 DrukujKopiaZOryginalem = wydrukPrzed.DrukujKopiaZOryginalem
             };
-            return lista_wydrukPrzed;
+            return kopia;
         }
 
 
@@ -624,7 +616,7 @@ namespace SelroTro.WydrukiZbiorcze
                 return null;
             }
 
-            CLWydrukiPrzed lista_wydrukPrzed = new CLWydrukiPrzed()
+            CLWydrukiPrzed kopia = new CLWydrukiPrzed()
             {
                 PcIdOryginalLok = wydrukPrzed.PcIdOryginalLok,
                 DokId = wydrukPrzed.DokId,
@@ -651,7 +643,7 @@ namespace SelroTro.WydrukiZbiorcze
                 Priorytet = wydrukPrzed.Priorytet,
                 DrukujKopiaZOryginalem = false
             };
-            return lista_wydrukPrzed;
+            return kopia;
         }
         #endregion
 
@@ -661,7 +653,7 @@ namespace SelroTro.WydrukiZbiorcze
         /// Pobiera id magazynu i knajdpdf
         /// </summary>
         /// <returns></returns>
-        private bool pobierzInentyfikatoryWydruku()
+        private bool pobierzIdentyfikatoryWydruku()
         {
             pcIdPdf = CLOgolne.IdentyfikatorWydrZb["IdentPDF"]; 
             pcIdOryginal = CLOgolne.IdentyfikatorWydrZb["IdentMag"]; 
@@ -720,21 +712,21 @@ namespace SelroTro.WydrukiZbiorcze
             bool czyDajZnaczniki = true;
             _zmienStanWydrukuWBazie = true;
 
-            if (!pobierzInentyfikatoryWydruku())
+            if (!pobierzIdentyfikatoryWydruku())
             {
-                throw new Exception(string.Format("Nie pobrane identyfikatory wydruku (CLWydruki)"));
+                throw new Exception("Nie pobrane identyfikatory wydruku (CLWydruki)");
             }
 
             if (_rodzajDokumentu == 0 || _stanWydrukowania == 0 || _SposobuPlatnosciZnacznik == 0)
             {
-                throw new Exception(string.Format("Błąd w metodzie dajZnacznikDlaFAiFKZ (CLWydruki)"));
+                throw new Exception("Błąd w metodzie dajZnacznikDlaFAiFKZ (CLWydruki)");
             }
 
             _czyEkofaktura = sprawdzCzyEkoFaktura(_pdfFaktura, _dataWlaczeniaEkoFaktur, _dataWystawienia);
             _stanPoDokument = (char)Stan.KOPIA;
             if (_stanWydrukowania == 0)
             {
-                throw new Exception(string.Format("Błąd w metodzie dajZnacznikiDlaFAiFKZ (CLWydruki)"));
+                throw new Exception("Błąd w metodzie dajZnacznikiDlaFAiFKZ (CLWydruki)");
             }
 
             if (_stanWydrukowania == 'N')
@@ -843,7 +835,7 @@ namespace SelroTro.WydrukiZbiorcze
                     _pcId = pcIdOryginal;
                     _drukPDF = (char)Druk_PDF.NA_DRUKARKE;
                 }
-                _znacznik = this.dajZnacznikFa(_symbolWaluta, _rodzajKraj, _kontrSpec, _kontrId); ;
+                _znacznik = this.dajZnacznikFa(_symbolWaluta, _rodzajKraj, _kontrSpec, _kontrId);
             }
             else
             {
@@ -875,7 +867,7 @@ namespace SelroTro.WydrukiZbiorcze
         {
             if (_symbolWaluta == string.Empty || _rodzajKraj == 0 || _kontrId == Int32.MinValue)
             {
-                throw new Exception(string.Format("Błąd w metodzie dajZnacznikFa (CLWydruki)"));
+                throw new Exception("Błąd w metodzie dajZnacznikFa (CLWydruki)");
             }
 
             char _znacznik;
@@ -925,7 +917,7 @@ namespace SelroTro.WydrukiZbiorcze
         {
             if (_symbolWaluta == string.Empty)
             {
-                throw new Exception(string.Format("Błąd w metodzie dajZnacznikFKZ (CLWydruki)"));
+                throw new Exception("Błąd w metodzie dajZnacznikFKZ (CLWydruki)");
             }
 
             char _znacznik;
@@ -965,12 +957,12 @@ namespace SelroTro.WydrukiZbiorcze
         {
             if (_dataWystawienia == DateTime.MinValue || _pdfFaktura == (char)0)
             {
-                throw new Exception(string.Format("Zmienna _dataWystawienia lub _pdfFaktura nie jest ustawiona (CLWydruki)"));
+                throw new Exception("Zmienna _dataWystawienia lub _pdfFaktura nie jest ustawiona (CLWydruki)");
             }
             
             if (_pdfFaktura == 'T' && _dataWlaczeniaEkoFaktur == DateTime.MinValue)
             {
-               throw new Exception(string.Format("Zmienna _dataWlaczeniaEkoFaktur nie jest ustawiona (CLWydruki)"));
+               throw new Exception("Zmienna _dataWlaczeniaEkoFaktur nie jest ustawiona (CLWydruki)");
             }
 
             bool czyEkofaktura = false;
@@ -1056,7 +1048,7 @@ namespace SelroTro.WydrukiZbiorcze
         /// <param name="_drukujLokalnie"></param>
         public CLListaWydruki(List<CLWydrukiPrzed> _listaWydruki, int _filia, int _uzytId, bool _drukujLokalnie, bool _sortujPoKontrahencie, bool _sortujPoPiorytecie, bool _sortujPoNumerze, bool _FpfDoPdf)
         {
-            List<CLWydrukiPrzed> tmp_listaWydruwdrukuPrzedDoWydruku = new List<CLWydrukiPrzed>();
+            List<CLWydrukiPrzed> tmp_listaDoWydruku = new List<CLWydrukiPrzed>();
             List<CLWydrukiPrzed> tmp_listaWydruki = new List<CLWydrukiPrzed>(_listaWydruki);
             if (_sortujPoKontrahencie)
             {
@@ -1105,67 +1097,62 @@ CLWydrukiPrzed nextPair)
                 if (itemWydrukiPrzed.RodzajDokumentu == 'F')
                 {
 
-                    if (_drukujLokalnie && itemWydrukiPrzed.StanPo == 'O')
+                    if (_drukujLokalnie && itemWydrukiPrzed.StanPo == (char)CLWydrukiPrzed.Stan.ORYGINAL)
                     {
                         itemWydrukiPrzed.PcId = itemWydrukiPrzed.PcIdOryginalLok;
                     }
 
-                    CLWydrukiPrzed proforma = null;
-                    proforma = CLWydrukiPrzed.KopiujJakoProforma(itemWydrukiPrzed);
+                    CLWydrukiPrzed proforma = CLWydrukiPrzed.KopiujJakoProforma(itemWydrukiPrzed);
                     if (proforma != null)
                     {
-                        tmp_listaWydruwdrukuPrzedDoWydruku.Add(proforma);
+                        tmp_listaDoWydruku.Add(proforma);
                     }
 
-                    CLWydrukiPrzed OryginalPDF = null;
-                    OryginalPDF = CLWydrukiPrzed.KopiujJakoOryginalPDF(itemWydrukiPrzed);
+                    CLWydrukiPrzed OryginalPDF = CLWydrukiPrzed.KopiujJakoOryginalPDF(itemWydrukiPrzed);
                     if (OryginalPDF != null)
                     {
-                        tmp_listaWydruwdrukuPrzedDoWydruku.Add(OryginalPDF);
+                        tmp_listaDoWydruku.Add(OryginalPDF);
                     }
 
-                    tmp_listaWydruwdrukuPrzedDoWydruku.Add(itemWydrukiPrzed);
+                    tmp_listaDoWydruku.Add(itemWydrukiPrzed);
                     
 
                 }
                 else if (itemWydrukiPrzed.RodzajDokumentu == '@')
                 {
                     //z powodów jak wyzej
-                    if (_drukujLokalnie && itemWydrukiPrzed.StanPo == 'O')
+                    if (_drukujLokalnie && itemWydrukiPrzed.StanPo == (char)CLWydrukiPrzed.Stan.ORYGINAL)
                     {
                         itemWydrukiPrzed.PcId = itemWydrukiPrzed.PcIdOryginalLok;
                     }
 
-                    if (_drukujLokalnie && itemWydrukiPrzed.StanPo == 'K' && !itemWydrukiPrzed.CzyEkofaktura)
+                    if (_drukujLokalnie && itemWydrukiPrzed.StanPo == (char)CLWydrukiPrzed.Stan.KOPIA && !itemWydrukiPrzed.CzyEkofaktura)
                     {
                         itemWydrukiPrzed.PcId = itemWydrukiPrzed.PcIdOryginalLok;
                     }
 
-                    CLWydrukiPrzed OryginalPDF = null;
-                    OryginalPDF = CLWydrukiPrzed.KopiujJakoOryginalPDF(itemWydrukiPrzed);
+                    CLWydrukiPrzed OryginalPDF = CLWydrukiPrzed.KopiujJakoOryginalPDF(itemWydrukiPrzed);
                     if (OryginalPDF != null)
                     {
-                        tmp_listaWydruwdrukuPrzedDoWydruku.Add(OryginalPDF);
+                        tmp_listaDoWydruku.Add(OryginalPDF);
                     }
 
-                    tmp_listaWydruwdrukuPrzedDoWydruku.Add(itemWydrukiPrzed);
+                    tmp_listaDoWydruku.Add(itemWydrukiPrzed);
 
-                    CLWydrukiPrzed orginalNaPapier = null;
-                    orginalNaPapier = CLWydrukiPrzed.KopiujJakoKopiaPapier(itemWydrukiPrzed);
+                    CLWydrukiPrzed orginalNaPapier = CLWydrukiPrzed.KopiujJakoKopiaPapier(itemWydrukiPrzed);
                     if (orginalNaPapier != null)
                     {
                         if (_drukujLokalnie)
                         {
                             orginalNaPapier.PcId = orginalNaPapier.PcIdOryginalLok;
                         }
-                        tmp_listaWydruwdrukuPrzedDoWydruku.Add(orginalNaPapier);
+                        tmp_listaDoWydruku.Add(orginalNaPapier);
                     }
 
-                    CLWydrukiPrzed kopia_pdf = null;
-                    kopia_pdf = CLWydrukiPrzed.KopiujJakoKopiaPDF(itemWydrukiPrzed);
+                    CLWydrukiPrzed kopia_pdf = CLWydrukiPrzed.KopiujJakoKopiaPDF(itemWydrukiPrzed);
                     if (kopia_pdf != null)
                     {
-                        tmp_listaWydruwdrukuPrzedDoWydruku.Add(kopia_pdf);
+                        tmp_listaDoWydruku.Add(kopia_pdf);
                     }
 
                 }
@@ -1178,13 +1165,13 @@ CLWydrukiPrzed nextPair)
 
                     if (_FpfDoPdf)
                     {//druki żądane z poziomu webserwisu, drukowane na kyocer sieciowej
-                        itemWydrukiPrzed.DrukPDF = 'R';
+                        itemWydrukiPrzed.DrukPDF = (char)Druk_PDF.PROFORMA_NA_PDF;
                     }
 
-                    tmp_listaWydruwdrukuPrzedDoWydruku.Add(itemWydrukiPrzed);
+                    tmp_listaDoWydruku.Add(itemWydrukiPrzed);
                 }
             }
-            this.ListaWydruk = tmp_listaWydruwdrukuPrzedDoWydruku.ToArray();
+            this.ListaWydruk = tmp_listaDoWydruku.ToArray();
             this.Filia = _filia;
             this.UzytId = _uzytId;
         }
