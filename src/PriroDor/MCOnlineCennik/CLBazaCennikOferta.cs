@@ -28,8 +28,8 @@ namespace SelroTro.PriroDor.MCOnlineCennik
 
         public bool UstawValuesCLOfertaNaglowek(Dictionary<string, PropertyInfo> slow, List<string> listaPol, int nrLinii)
         {
-            int iloscPrzekazaneychNaglowek = listaPol.Count;
-            if (iloscPrzekazaneychNaglowek != slow.Count()) // ilość kolumn w cenniku jest taka sama jak w formacie cennika
+            int iloscPrzekazanychPol = listaPol.Count;
+            if (iloscPrzekazanychPol != slow.Count()) // ilość kolumn w cenniku jest taka sama jak w formacie cennika
             {
                 Blad = kom.zwrocKomunikat(0) + nrLinii; // Niewłaściwa liczba pól (średników). Numer linii . 
                 return false;
@@ -58,8 +58,8 @@ namespace SelroTro.PriroDor.MCOnlineCennik
         public bool UstawValuesCLOferta(Dictionary<string, PropertyInfo> slow, List<string> listaPol, int nrLinii, CLBazaCennikOferta of)
         {
             int poz = 0;
-            int iloscPrzekazaneychNaglowek = listaPol.Count;
-            if (iloscPrzekazaneychNaglowek != slow.Count()) // ilość kolumn w cenniku jest taka sama jak w formacie cennika
+            int iloscPrzekazanychPol = listaPol.Count;
+            if (iloscPrzekazanychPol != slow.Count()) // ilość kolumn w cenniku jest taka sama jak w formacie cennika
             {
                 Blad = kom.zwrocKomunikat(0) + nrLinii; // Niewłaściwa liczba pól (średników). Numer linii . 
                 return false;
@@ -121,12 +121,12 @@ namespace SelroTro.PriroDor.MCOnlineCennik
         {
             if (results.Count() > 0)
             {
-                string bladnn = "";
+                string bledyWalidacji = "";
                 for (var i = 0; i < results.Count(); i++)
                 {
-                    bladnn = bladnn + results[i].ErrorMessage.ToString() + "; ";
+                    bledyWalidacji = bledyWalidacji + results[i].ErrorMessage + "; ";
                 }
-                Blad = Blad + kom.zwrocKomunikat(6) + nrLinii + ". " + bladnn; // Problem z linią  .., błędy walidacji
+                Blad = Blad + kom.zwrocKomunikat(6) + nrLinii + ". " + bledyWalidacji; // Problem z linią  .., błędy walidacji
             }
         }
 
@@ -136,7 +136,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
         {
             Dictionary<string, int> webMap = new Dictionary<string, int>();
 
-            System.Collections.Generic.Dictionary<string, PropertyInfo> slow = ZwrocSchematUstawienia(czyCennik);
+            Dictionary<string, PropertyInfo> slow = ZwrocSchematUstawienia(czyCennik);
 
             var seq = 0;
             foreach (var colName in naglowek.Split(CharCsv.SeparatorUnikatowy))
@@ -194,16 +194,16 @@ namespace SelroTro.PriroDor.MCOnlineCennik
 
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(CLFactory.DajCennikOfertaType(cennik));
 
-            System.Collections.Generic.Dictionary<string, PropertyInfo> slow = ZwrocSchematUstawienia(cennik);
+            Dictionary<string, PropertyInfo> slow = ZwrocSchematUstawienia(cennik);
 
             List<string> result = new List<string>(data.Count);
             List<string> resultBlad = new List<string>();
 
             string line;
-            bool czyZawirerautSep = false;
+            bool czyZawieraSeparator = false;
             foreach (CLBazaCennikOferta r in data)
             {
-                czyZawirerautSep = false;
+                czyZawieraSeparator = false;
                 line = string.Empty;
                 foreach (KeyValuePair<string, PropertyInfo> prop in slow)
                 {
@@ -214,14 +214,14 @@ namespace SelroTro.PriroDor.MCOnlineCennik
                             string linia = Convert.ToString(properties[i].GetValue(r), numberFormat);
                             if (linia.Contains(CharCsv.SeparatorUnikatowy))
                             {
-                                czyZawirerautSep = true;
+                                czyZawieraSeparator = true;
                             }
                             line = line + linia + CharCsv.SeparatorUnikatowy;
                         }
                     }
                 }
 
-                if (czyZawirerautSep) resultBlad.Add(line.Substring(0, line.Length - 1)); else result.Add(line.Substring(0, line.Length - 1));
+                if (czyZawieraSeparator) resultBlad.Add(line.Substring(0, line.Length - 1)); else result.Add(line.Substring(0, line.Length - 1));
             }
 
             listBladArr = resultBlad.ToArray();
@@ -229,11 +229,11 @@ namespace SelroTro.PriroDor.MCOnlineCennik
             return result.ToArray();
         }
 
-        public static System.Collections.Generic.Dictionary<string, PropertyInfo> ZwrocSchematUstawienia(bool cennik)
+        public static Dictionary<string, PropertyInfo> ZwrocSchematUstawienia(bool cennik)
         {
             PropertyInfo[] properties = CLFactory.DajCennikOfertaType(cennik).GetProperties();
-            System.Collections.Generic.Dictionary<string, PropertyInfo> slow = new System.Collections.Generic.Dictionary<string, PropertyInfo>();
-            System.Collections.Generic.Dictionary<int, PropertyInfo> temp = new System.Collections.Generic.Dictionary<int, PropertyInfo>();
+            Dictionary<string, PropertyInfo> slow = new Dictionary<string, PropertyInfo>();
+            Dictionary<int, PropertyInfo> temp = new Dictionary<int, PropertyInfo>();
             for (int a = 0; a < properties.Length; a++)
             {
                 DisplayAttribute display = (DisplayAttribute)Attribute.GetCustomAttribute(properties[a], typeof(DisplayAttribute));
@@ -247,12 +247,11 @@ namespace SelroTro.PriroDor.MCOnlineCennik
             return slow;
         }
 
-        public static System.Collections.Generic.Dictionary<string, PropertyInfo> ZwrocSchematUstawienia(bool cennik, string sciezka)
+        public static Dictionary<string, PropertyInfo> ZwrocSchematUstawienia(bool cennik, string sciezka)
         {
             PropertyInfo[] properties = CLFactory.DajCennikOfertaType(cennik).GetProperties();
-            System.Collections.Generic.Dictionary<string, PropertyInfo> slow = new System.Collections.Generic.Dictionary<string, PropertyInfo>();
-            System.Collections.Generic.Dictionary<string, int> temp = new System.Collections.Generic.Dictionary<string, int>();
-            foreach (CLPola pole in (from u in CLUstaweniaFormatOferta.SlowCennik(sciezka, cennik).pola where u.Enable == true orderby u.Lp select u))
+            Dictionary<string, PropertyInfo> slow = new Dictionary<string, PropertyInfo>();
+            foreach (CLPola pole in (from u in CLUstaweniaFormatOferta.SlowCennik(sciezka, cennik).pola where u.Enable orderby u.Lp select u))
             {
                 for (int a = 0; a < properties.Length; a++)
                 {

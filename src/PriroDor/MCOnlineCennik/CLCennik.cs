@@ -6,7 +6,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
 {
 
     [Obfuscation(Feature = "renaming", ApplyToMembers = true)]
-    [System.Xml.Serialization.XmlType(TypeName = "artykul_cennik")]
+    [XmlType(TypeName = "artykul_cennik")]
     public class CLCennik : CLBazaCennikOferta
     {
         private string prefiks;

@@ -1,5 +1,3 @@
-using System.Xml.Serialization;
-
 namespace SelroTro.PriroDor.MCOnlineCennik
 {
     /// <summary>
@@ -67,7 +65,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
             czeski[8] = "Chyba v řádku: ";
             czeski[9] = "Nepovolený znak v řádku. Řádek č.:";
 
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < polski.Length; i++)
             {
                 czeski[i] = czeski[i] ?? polski[i];
                 english[i] = polski[i];

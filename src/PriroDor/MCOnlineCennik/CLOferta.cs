@@ -6,7 +6,7 @@ namespace SelroTro.PriroDor.MCOnlineCennik
 {
 
     [Obfuscation(Feature = "renaming", ApplyToMembers = true)]
-    [System.Xml.Serialization.XmlType(TypeName = "artykul_oferta")]
+    [XmlType(TypeName = "artykul_oferta")]
     public class CLOferta : CLBazaCennikOferta
     {
         private string prefiks;
