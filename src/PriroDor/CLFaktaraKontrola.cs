@@ -93,7 +93,7 @@ namespace SelroTro.PriroDor
             this.DataWystawienia = dataWystawienia;
             this.TerminPlatnosci = terminPlatnosci;
             
-            this.LinkDoDokumentu = @"Notes://notes.example/C125721400273AAF/999504A70BE4A809C1257B190048B35F/" + dokumentIdLinfo.ToString();
+            this.LinkDoDokumentu = @"Notes://notes.example/C125721400273AAF/999504A70BE4A809C1257B190048B35F/" + dokumentIdLinfo;
             
             this.OpisMerytoryczny = opisMerytoryzny;
             this.OpisNieMetoryczny = opisNiemerytoryczny;

@@ -32,8 +32,8 @@ namespace SelroTro.PriroDor
         public decimal Okres2 { get { return okres2; } set { okres2 = value; } }
         private decimal okres3;
         public decimal Okres3 { get { return okres3; } set { okres3 = value; } }
-        private decimal stamMinimalny;
-        public decimal StanMinimalny { get { return stamMinimalny; } set { stamMinimalny = value; } }
+        private decimal stanMinimalny;
+        public decimal StanMinimalny { get { return stanMinimalny; } set { stanMinimalny = value; } }
         private decimal stanMagazynu;
         public decimal StanMagazynu { get { return stanMagazynu; } set { stanMagazynu = value; } }
         private decimal sprzedazMax;
@@ -141,8 +141,7 @@ namespace SelroTro.PriroDor
         {
             List<string> rotacje = new List<string>();
             listaRotacji = listaRotacji.Trim(',');
-            string[] rozbijanie = listaRotacji.Split(',');
-            rotacje.AddRange(rozbijanie);
+            rotacje.AddRange(listaRotacji.Split(','));
             foreach (string r in rotacje)
             {
                 if (!System.String.IsNullOrEmpty(rotacja) && rotacja == r.Trim())

@@ -92,45 +92,44 @@ namespace SelroTro.PriroDor
 
             foreach (KeyValuePair<string, Wierzytelnosc> kp in this.OrderBy(t=> t.Value.SkrotKontrWyn ))
             {
-                string klucz = kp.Key;
-                var wierzSumararyczne = kp.Value;
+                var wierzSumaryczna = kp.Value;
                 DataRow rw = dt.NewRow();
                 dt.Rows.Add(rw);
-                rw[0] = wierzSumararyczne.KontrId;
-                rw[1] = wierzSumararyczne.TerminPlatnosci;
-                rw[2] = wierzSumararyczne.DataWystawienia;
-                if ( !string.IsNullOrEmpty(wierzSumararyczne.Numer) )
+                rw[0] = wierzSumaryczna.KontrId;
+                rw[1] = wierzSumaryczna.TerminPlatnosci;
+                rw[2] = wierzSumaryczna.DataWystawienia;
+                if ( !string.IsNullOrEmpty(wierzSumaryczna.Numer) )
                 {
-                    rw[3] = wierzSumararyczne.Numer;
+                    rw[3] = wierzSumaryczna.Numer;
                 }
-                rw[4] = wierzSumararyczne.WartoscPln;
-                rw[5] = wierzSumararyczne.WartoscNetto;
-                rw[6] = wierzSumararyczne.WartoscVat;
-                rw[7] = wierzSumararyczne.SplaconaKwotaWyn;
-                rw[8] = wierzSumararyczne.SplaconaWartWyn;
-                rw[9] = wierzSumararyczne.SplaconaZnWyn;
-                rw[10] = wierzSumararyczne.SymbolWyn;
-                rw[11] = wierzSumararyczne.UwagiWyn;
-                rw[12] = wierzSumararyczne.NrFaktDostawcyWyn;
-                rw[13] = wierzSumararyczne.SkrotKontrWyn;
-                rw[14] = wierzSumararyczne.FiksWyn;
-                rw[15] = wierzSumararyczne.NazwaFaktorWyn;
-                rw[16] = wierzSumararyczne.ObslugaWyn;
-                rw[17] = wierzSumararyczne.SposobPlatnosciWyn;
-                rw[18] = wierzSumararyczne.TrasaKodWyn;
-                rw[19] = wierzSumararyczne.DataSplatyWyn;
-                rw[20] = wierzSumararyczne.SpRodzajWyn;
-                rw[21] = wierzSumararyczne.SplaconaPlnWyn;
-                rw[22] = wierzSumararyczne.ImportWyn;
-                rw[23] = wierzSumararyczne.NipWyn;
-                rw[24] = wierzSumararyczne.ObslugaNazWyn;
-                rw[25] = wierzSumararyczne.RodzajWyn;
-                rw[26] = wierzSumararyczne.DokspIdWyn;
-                rw[27] = wierzSumararyczne.NrSposobuPlatnosciWyn;
-                rw[28] = wierzSumararyczne.WierzIdWyn;
-                rw[29] = wierzSumararyczne.KursSpWyn;
-                rw[30] = wierzSumararyczne.WartoscWierzWyn;
-                rw[31] = wierzSumararyczne.WartoscplnWierzWyn;
+                rw[4] = wierzSumaryczna.WartoscPln;
+                rw[5] = wierzSumaryczna.WartoscNetto;
+                rw[6] = wierzSumaryczna.WartoscVat;
+                rw[7] = wierzSumaryczna.SplaconaKwotaWyn;
+                rw[8] = wierzSumaryczna.SplaconaWartWyn;
+                rw[9] = wierzSumaryczna.SplaconaZnWyn;
+                rw[10] = wierzSumaryczna.SymbolWyn;
+                rw[11] = wierzSumaryczna.UwagiWyn;
+                rw[12] = wierzSumaryczna.NrFaktDostawcyWyn;
+                rw[13] = wierzSumaryczna.SkrotKontrWyn;
+                rw[14] = wierzSumaryczna.FiksWyn;
+                rw[15] = wierzSumaryczna.NazwaFaktorWyn;
+                rw[16] = wierzSumaryczna.ObslugaWyn;
+                rw[17] = wierzSumaryczna.SposobPlatnosciWyn;
+                rw[18] = wierzSumaryczna.TrasaKodWyn;
+                rw[19] = wierzSumaryczna.DataSplatyWyn;
+                rw[20] = wierzSumaryczna.SpRodzajWyn;
+                rw[21] = wierzSumaryczna.SplaconaPlnWyn;
+                rw[22] = wierzSumaryczna.ImportWyn;
+                rw[23] = wierzSumaryczna.NipWyn;
+                rw[24] = wierzSumaryczna.ObslugaNazWyn;
+                rw[25] = wierzSumaryczna.RodzajWyn;
+                rw[26] = wierzSumaryczna.DokspIdWyn;
+                rw[27] = wierzSumaryczna.NrSposobuPlatnosciWyn;
+                rw[28] = wierzSumaryczna.WierzIdWyn;
+                rw[29] = wierzSumaryczna.KursSpWyn;
+                rw[30] = wierzSumaryczna.WartoscWierzWyn;
+                rw[31] = wierzSumaryczna.WartoscplnWierzWyn;
                 
 
             }

@@ -443,11 +443,11 @@ namespace SelroTro.PriroDor.Common.CountryCodes
         {
             var c = countryName.ToUpper();
 
-            var CountryCodes_ISO3166_ALPHA2 = new CountryCodes_ISO3166_ALPHA2();
+            var countryCodes = new CountryCodes_ISO3166_ALPHA2();
 
-            if (CountryCodes_ISO3166_ALPHA2.ContainsKey(c))
+            if (countryCodes.ContainsKey(c))
             {
-                return CountryCodes_ISO3166_ALPHA2[c];
+                return countryCodes[c];
             }
             else
             {

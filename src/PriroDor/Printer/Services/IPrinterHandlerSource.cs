@@ -6,7 +6,7 @@ namespace SelroTro.PriroDor.Printer.Services
   public interface IPrinterHandlerSource
   {
     PrintArticleDAO GetArticleDetails(int articleId);
-    List<BarcodeResult> GetBarcodesFromDB(IEnumerable<int> enumerable);
+    List<BarcodeResult> GetBarcodesFromDB(IEnumerable<int> articleIds);
     void SaveLabelForFuturePrint(PrintLabel pl);
     List<PrintLabelView> GetAllLabelsForPrint();
     void RemovePrintedLabels(PrintLabel pl);
