@@ -19,7 +19,8 @@ namespace SelroTro.PriroDor.Tests
             return new Contractor
             {
                 Id = 20, CyvedorNumber = "C20", FiksNumber = "F1", ShortName = "KOWALSKI", NIP = "1111111111",
-                CommonAddress = Adres(), Email = "biuro@kowalski.example", MainPhoneNumber = "+48 12 000 00 00"
+                CommonAddress = Adres(), Email = "biuro@kowalski.example", MainPhoneNumber = "+48 12 000 00 00",
+                Document = "F"
             };
         }
 
@@ -68,6 +69,7 @@ namespace SelroTro.PriroDor.Tests
 
             var wiersz = kontrahent.ToDataRow();
 
+            Assert.Equal("F", kontrahent.Document);
             Assert.Equal("20", wiersz["kontr_id"]);
             Assert.Equal("1", wiersz["nr_waluty"]);
             Assert.Equal("3", wiersz["filia_id"]);

@@ -71,6 +71,7 @@ namespace SelroTro.PriroDor.Models.Contractor
             this.DeliveryAddress= other.DeliveryAddress;
             this.Email = other.Email;
             this.MainPhoneNumber= other.MainPhoneNumber;
+            this.Document = other.Document;
         }
 
     }
